@@ -1,0 +1,21 @@
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace PseudonymizaceDat
+{
+    class Connect
+    {
+        public SqlConnection Connection()
+        {
+            string stringconnection = "SERVER=db-server.example;Database=DPS_ZadostOPrijeti;User id=<user>;Password=<password>;";
+            SqlConnection connection = new SqlConnection(stringconnection);
+        // If opening fails, the error is shown and the connection is still returned unopened, so
+        // the caller's command fails when executed.
+        try
+            { connection.Open(); }
+        catch (SqlException ex)
+            { MessageBox.Show("Neúspěšné připojení k databázi." + ex); }
+        return connection;
+        }
+    }
+}
