@@ -7,7 +7,7 @@ namespace PseudonymizaceDat
     {
         public SqlConnection Connection()
         {
-            string stringconnection = "SERVER=db-server.example;Database=DPS_ZadostOPrijeti;User id=<user>;Password=<password>;";
+            string stringconnection = System.Configuration.ConfigurationManager.ConnectionStrings["DPS_ZadostOPrijeti"].ConnectionString;
             SqlConnection connection = new SqlConnection(stringconnection);
         // If opening fails, the error is shown and the connection is still returned unopened, so
         // the caller's command fails when executed.

@@ -39,6 +39,7 @@ namespace PseudonymizaceDat
             this.bntSmazatData = new System.Windows.Forms.Button();
             this.btnExportDat = new System.Windows.Forms.Button();
             this.btnUpravitData = new System.Windows.Forms.Button();
+            this.btnNovaData = new System.Windows.Forms.Button();
             this.tlpLayout.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -212,11 +213,22 @@ namespace PseudonymizaceDat
             this.btnUpravitData.UseVisualStyleBackColor = true;
             this.btnUpravitData.Click += new System.EventHandler(this.btnUpravitData_Click);
             // 
+            // btnNovaData
+            // 
+            this.btnNovaData.Location = new System.Drawing.Point(601, 16);
+            this.btnNovaData.Name = "btnNovaData";
+            this.btnNovaData.Size = new System.Drawing.Size(75, 23);
+            this.btnNovaData.TabIndex = 7;
+            this.btnNovaData.Text = "Nová data";
+            this.btnNovaData.UseVisualStyleBackColor = true;
+            this.btnNovaData.Click += new System.EventHandler(this.btnNovaData_Click);
+            // 
             // PrehledZadatelu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 682);
+            this.Controls.Add(this.btnNovaData);
             this.Controls.Add(this.btnUpravitData);
             this.Controls.Add(this.btnExportDat);
             this.Controls.Add(this.bntSmazatData);
@@ -257,5 +269,6 @@ namespace PseudonymizaceDat
         private System.Windows.Forms.ColumnHeader datumNarozeni;
         private System.Windows.Forms.Button btnExportDat;
         private System.Windows.Forms.Button btnUpravitData;
+        private System.Windows.Forms.Button btnNovaData;
     }
 }

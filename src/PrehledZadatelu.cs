@@ -412,5 +412,12 @@ namespace PseudonymizaceDat
                 
             }
         }
+
+        //Otevirani prazdneho datoveho formulare pro nova data
+        private void btnNovaData_Click(object sender, EventArgs e)
+        {
+            Form datovyFormular = new DatovyFormular();
+            datovyFormular.Show();
+        }
     }
 }
