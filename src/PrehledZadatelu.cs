@@ -331,14 +331,14 @@ namespace PseudonymizaceDat
 
                 //Ulozeni dat do tridy DataUpravit z promenne DoplnujiciUdaje
                 string[,] doplnujiciUdajeData = methods.DoplnujiciUdajeSELECT(id, dataVzdelani, dataRodinnyStav, dataTelCislo, dataVek, dataAbsolOvanaZamestnani, dataKontOsobaID);
-                PrehledZadatelu.DataUpravit.Vzdelani = doplnujiciUdajeData[0, 0];
+                PrehledZadatelu.DataUpravit.Vzdelani = doplnujiciUdajeData[0, 4];
                 // Index order here differs from the declaration order in DataUpravit: column 0 is
-                // Vzdelani, 1 RodinnyStav, 2 TelCislo, 3 Vek, 4 AbsolvovanaZamestnani, matching
-                // the argument order passed to DoplnujiciUdajeSELECT.
+                // AbsolvovanaZamestnani, 1 RodinnyStav, 2 TelCislo, 3 Vek, 4 Vzdelani, the order
+                // of SELECT_Doplnujici_udaje's columns.
                 PrehledZadatelu.DataUpravit.Vek = doplnujiciUdajeData[0, 3];
                 PrehledZadatelu.DataUpravit.TelCislo = doplnujiciUdajeData[0, 2];
                 PrehledZadatelu.DataUpravit.RodinnyStav = doplnujiciUdajeData[0, 1];
-                PrehledZadatelu.DataUpravit.AbsolvovanaZamestnani = doplnujiciUdajeData[0, 4];
+                PrehledZadatelu.DataUpravit.AbsolvovanaZamestnani = doplnujiciUdajeData[0, 0];
 
                 //Ulozeni dat do tridy DataUpravit z promenne zdravotniStav
                 string[,] zdravotniStavData = methods.ZdravotniStavSELECT(dataPlneSobestacny, dataPohyboveObtize, dataCharitaSluzby, dataJineZdravotniPotize, id, dataKontOsobaID);
