@@ -1,4 +1,4 @@
-// Zastupce za SQL Server s databazi DPS_ZadostOPrijeti: naslouchá na 127.0.0.1 a mluvi protokolem
+// Zastupce za SQL Server s databazi DPS_ZadostOPrijeti: nasloucha na 127.0.0.1 a mluvi protokolem
 // TDS 7.4 jen v rozsahu, ktery posila SqlClient programu (PRELOGIN, LOGIN7, RPC).
 using System;
 using System.Collections.Generic;

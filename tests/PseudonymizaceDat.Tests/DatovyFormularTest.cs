@@ -64,7 +64,9 @@ public class DatovyFormularTest : IDisposable
         Pomocnik.Prvek<DateTimePicker>(formular, "dtpDatumNarozeni").Value = DateTime.Today.AddDays(1);
 
         Assert.Single(Pomocnik.Klikni(Pomocnik.Prvek<Button>(formular, "btnUlozit")));
-        Assert.Equal(0, methods.DoplnujiciUdajeSELECT(methods.ZadatelSELECT(null, null, null, null, "991231/0002", null)[0, 0], null, null, null, null, null, null).GetLength(0));
+        string id = methods.ZadatelSELECT(null, null, null, null, "991231/0002", null)[0, 0];
+        Assert.Equal(0, methods.DoplnujiciUdajeSELECT(id, null, null, null, null, null, null).GetLength(0));
+        methods.DELETE_Radek(id);
     }
 
     [Fact]
