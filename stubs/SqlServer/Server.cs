@@ -61,8 +61,10 @@ namespace SqlServer
                         novaVelikost = Login(zprava, w);
                     else if (typ == 0x03)
                         Rpc(zprava, w);
+                    else if (typ == 0x06)
+                        Done(w, 0xFD, 0x20, 0);
                     else
-                        Done(w, 0xFD, typ == 0x06 ? 0x20 : 0, 0);
+                        Chyba(w, "Nepodporovany typ zpravy 0x" + typ.ToString("X2"), "");
                     Posli(proud, odpoved.ToArray(), velikostPaketu);
                     velikostPaketu = novaVelikost;
                 }
@@ -233,21 +235,27 @@ namespace SqlServer
             }
             catch (Exception ex)
             {
-                byte[] zprava = Encoding.Unicode.GetBytes(ex.Message);
-                byte[] server = BVarChar("SqlServer");
-                byte[] procedura = BVarChar(nazev);
-                w.Write((byte)0xAA);
-                w.Write((ushort)(4 + 1 + 1 + 2 + zprava.Length + server.Length + procedura.Length + 4));
-                w.Write(50000);
-                w.Write((byte)1);
-                w.Write((byte)16);
-                w.Write((ushort)(zprava.Length / 2));
-                w.Write(zprava);
-                w.Write(server);
-                w.Write(procedura);
-                w.Write(1);
-                Done(w, 0xFE, 0x02, 0);
+                Chyba(w, ex.Message, nazev);
             }
+        }
+
+        //ERROR token, podle nehoz SqlClient vyhodi SqlException
+        static void Chyba(BinaryWriter w, string text, string nazev)
+        {
+            byte[] zprava = Encoding.Unicode.GetBytes(text);
+            byte[] server = BVarChar("SqlServer");
+            byte[] procedura = BVarChar(nazev);
+            w.Write((byte)0xAA);
+            w.Write((ushort)(4 + 1 + 1 + 2 + zprava.Length + server.Length + procedura.Length + 4));
+            w.Write(50000);
+            w.Write((byte)1);
+            w.Write((byte)16);
+            w.Write((ushort)(zprava.Length / 2));
+            w.Write(zprava);
+            w.Write(server);
+            w.Write(procedura);
+            w.Write(1);
+            Done(w, 0xFE, 0x02, 0);
         }
 
         //Hodnota parametru jako text; NULL jako null
