@@ -213,7 +213,7 @@ namespace PseudonymizaceDat
             // row count read below depends on it.
             myCommand.ExecuteNonQuery();
 
-            SqlDataReader reader = myCommand.ExecuteReader();
+            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             rec = (int)(myCommand.Parameters["RetVal"].Value);
             fld = reader.FieldCount;
@@ -240,6 +240,7 @@ namespace PseudonymizaceDat
                 rr++;
             }
 
+            reader.Close();
             return sltZadatele;
         }
 
@@ -272,7 +273,7 @@ namespace PseudonymizaceDat
 
             myCommand.ExecuteNonQuery();
 
-            SqlDataReader reader = myCommand.ExecuteReader();
+            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             rec = (int)(myCommand.Parameters["RetVal"].Value);
             fld = reader.FieldCount;
@@ -294,6 +295,7 @@ namespace PseudonymizaceDat
                 rr++;
             }
 
+            reader.Close();
             return sltZadatele;
         }
 
@@ -326,7 +328,7 @@ namespace PseudonymizaceDat
 
             myCommand.ExecuteNonQuery();
 
-            SqlDataReader reader = myCommand.ExecuteReader();
+            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             rec = (int)(myCommand.Parameters["RetVal"].Value);
             fld = reader.FieldCount;
@@ -348,6 +350,7 @@ namespace PseudonymizaceDat
                 rr++;
             }
 
+            reader.Close();
             return sltZadatele;
         }
 
@@ -377,7 +380,7 @@ namespace PseudonymizaceDat
 
             myCommand.ExecuteNonQuery();
 
-            SqlDataReader reader = myCommand.ExecuteReader();
+            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             rec = (int)(myCommand.Parameters["RetVal"].Value);
             fld = reader.FieldCount;
@@ -399,6 +402,7 @@ namespace PseudonymizaceDat
                 rr++;
             }
 
+            reader.Close();
             return sltZadatele;
         }
 
@@ -429,7 +433,7 @@ namespace PseudonymizaceDat
 
             myCommand.ExecuteNonQuery();
 
-            SqlDataReader reader = myCommand.ExecuteReader();
+            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             rec = (int)(myCommand.Parameters["RetVal"].Value);
             fld = reader.FieldCount;
@@ -451,6 +455,7 @@ namespace PseudonymizaceDat
                 rr++;
             }
 
+            reader.Close();
             return sltZadatele;
         }
 
@@ -480,7 +485,7 @@ namespace PseudonymizaceDat
 
             myCommand.ExecuteNonQuery();
 
-            SqlDataReader reader = myCommand.ExecuteReader();
+            SqlDataReader reader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             rec = (int)(myCommand.Parameters["RetVal"].Value);
             fld = reader.FieldCount;
@@ -502,6 +507,7 @@ namespace PseudonymizaceDat
                 rr++;
             }
 
+            reader.Close();
             return sltZadatele;
         }
 
@@ -533,7 +539,7 @@ namespace PseudonymizaceDat
             myCommand.Parameters.Add("@jmeno", System.Data.SqlDbType.VarChar).Value = jmeno;
             myCommand.Parameters.Add("@prijmeni", System.Data.SqlDbType.VarChar).Value = prijmeni;
             myCommand.Parameters.Add("@mistoNarozeni", System.Data.SqlDbType.VarChar).Value = mistoNarozeni;
-            myCommand.Parameters.Add("@datumNarozeni", System.Data.SqlDbType.VarChar).Value = datumNarozeni;
+            myCommand.Parameters.Add("@datumNarozeni", System.Data.SqlDbType.VarChar).Value = datumNarozeniString;
             myCommand.Parameters.Add("@rodneCislo", System.Data.SqlDbType.VarChar).Value = rodneCislo;
             myCommand.Parameters.Add("@absolvovanaZamestnani", System.Data.SqlDbType.VarChar).Value = absolvovanaZamestnani;
             myCommand.Parameters.Add("@rodinnyStav", System.Data.SqlDbType.VarChar).Value = rodinnyStav;
@@ -626,8 +632,8 @@ namespace PseudonymizaceDat
                 isFirstTime = false;
 
                 // Each value is wrapped in double quotes, so a comma inside it does not split the
-                // field.
-                result.Append(String.Format("\"{0}\"", columnValue(i)));
+                // field; a quote inside it is doubled.
+                result.Append(String.Format("\"{0}\"", columnValue(i).Replace("\"", "\"\"")));
             }
             result.AppendLine();
         }
@@ -636,7 +642,7 @@ namespace PseudonymizaceDat
         {
             bool autentizaceOk = false;
 
-            if(login == "admin" && heslo == "admin")
+            if(login == System.Configuration.ConfigurationManager.AppSettings["Login"] && heslo == System.Configuration.ConfigurationManager.AppSettings["Heslo"])
             {
                 autentizaceOk = true;
             }

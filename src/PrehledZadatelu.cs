@@ -67,6 +67,7 @@ namespace PseudonymizaceDat
             {
                 overenyUzivatel = ov1.OverenyUzivatel;
             }
+            ov1.Dispose();
 
             if (overenyUzivatel == true)
             {
@@ -177,21 +178,24 @@ namespace PseudonymizaceDat
             // PerformClick repeats the login dialog; columns are narrowed afterwards even when the
             // login fails, so hidden widths apply to whatever the list already holds.
             btnVsechnaData.PerformClick();
-            // Width 0 only hides columns visually; the values stay in the items and still go into
-            // a CSV export. Hidden: 1-5 name, surname, birth number, birthplace, birth date, and 8
-            // phone number.
+            // Hidden: 1-5 name, surname, birth number, birthplace, birth date, and 8 phone number.
+            // Their cells are emptied too, so widening a column or exporting shows none of them.
             lsvPrehledZadatelu.Columns[1].Width = 0;
             lsvPrehledZadatelu.Columns[2].Width = 0;
             lsvPrehledZadatelu.Columns[3].Width = 0;
             lsvPrehledZadatelu.Columns[4].Width = 0;
             lsvPrehledZadatelu.Columns[5].Width = 0;
             lsvPrehledZadatelu.Columns[8].Width = 0;
+            foreach (ListViewItem item in lsvPrehledZadatelu.Items)
+                foreach (int sloupec in new[] { 1, 2, 3, 4, 5, 8 })
+                    item.SubItems[sloupec].Text = "";
         }
 
         private void bntAnonymniData_Click(object sender, EventArgs e)
         {
             btnVsechnaData.PerformClick();
-            // Anonymous view additionally hides column 0, the ID.
+            // Anonymous view additionally hides column 0, the ID; its cells keep the ID, which edit
+            // and delete read.
             lsvPrehledZadatelu.Columns[0].Width = 0;
             lsvPrehledZadatelu.Columns[1].Width = 0;
             lsvPrehledZadatelu.Columns[2].Width = 0;
@@ -199,6 +203,9 @@ namespace PseudonymizaceDat
             lsvPrehledZadatelu.Columns[4].Width = 0;
             lsvPrehledZadatelu.Columns[5].Width = 0;
             lsvPrehledZadatelu.Columns[8].Width = 0;
+            foreach (ListViewItem item in lsvPrehledZadatelu.Items)
+                foreach (int sloupec in new[] { 1, 2, 3, 4, 5, 8 })
+                    item.SubItems[sloupec].Text = "";
         }
 
         //SQL DELETE Radek
@@ -217,14 +224,12 @@ namespace PseudonymizaceDat
                 // text of the first cell; it always reads SelectedItems[0], not the loop item, so
                 // with several rows selected each pass still takes the first selected row.
                 string radek = Regex.Match(itemVybrany.ToString(), @"\d+").Value;       //Hodnota, ktere byla vybrana v list view - pomoci hodnoty ziskam dane data v SQL
-                // The row is removed from the list before DELETE_Radek runs, so if the delete
-                // throws, the row is gone from the view but can still exist in the database.
-                lsvPrehledZadatelu.Items.Remove(item);      //Odstraneni daneho radku v list view
-
                 try
                 {
                     //Volani metody tridy, za pomoci pameti dat
                     methods.DELETE_Radek(radek);
+                    //Radek zmizi ze seznamu az po uspesnem smazani v databazi
+                    lsvPrehledZadatelu.Items.Remove(item);      //Odstraneni daneho radku v list view
                 }
                 catch (Exception ex)
                 {
@@ -260,16 +265,19 @@ namespace PseudonymizaceDat
 
                     //Volba nazvu csv souboru pri vyberu slozky
                     string fileName = Microsoft.VisualBasic.Interaction.InputBox("Zadejte název souboru", "Název souboru", "export", x, y);
-                    // An empty name or Cancel in InputBox yields an empty string, giving a file
-                    // named only ".csv".
+                    // An empty name or Cancel in InputBox yields an empty string: nothing is exported.
+                    if (fileName == "")
+                        return;
                     folder = folder + "\\" + fileName + ".csv";     //Cesta souboru slozky
 
                     //Volani funkce ktera prevede list view tabulku z SQL dat na csv soubor
                     Methods.ListViewToCSV(lsvPrehledZadatelu, folder, false);
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
 
 
         }
@@ -409,7 +417,9 @@ namespace PseudonymizaceDat
                 // Clearing the list after opening the editor means the user has to reload data via
                 // the login button to see any change or to select another row.
                 lsvPrehledZadatelu.Items.Clear();
-                
+
+                //Upravuje se jen prvni vybrany radek, seznam je ted prazdny
+                break;
             }
         }
 

@@ -73,11 +73,13 @@ public class DatovyFormularTest : IDisposable
     public void UpravitDataNacteVsechnaPoleAUlozZmeny()
     {
         string id = Pomocnik.NovyZadatel("Jan");
+        string dalsiID = Pomocnik.NovyZadatel("Eva");
         string kontaktniOsobaID = methods.ZadatelKontaktniOsobaSELECT(null, id)[0, 0];
         prehled.Close();
         prehled = Pomocnik.NactenyPrehled();
         ListView seznam = Pomocnik.Prvek<ListView>(prehled, "lsvPrehledZadatelu");
-        seznam.Items.Cast<ListViewItem>().Single(i => i.Text == id).Selected = true;
+        foreach (ListViewItem radek in seznam.Items.Cast<ListViewItem>().Where(i => i.Text == id || i.Text == dalsiID))
+            radek.Selected = true;
 
         DatovyFormular formular = Otevri("btnUpravitData");
         Assert.Empty(seznam.Items);
@@ -98,6 +100,7 @@ public class DatovyFormularTest : IDisposable
         Assert.Equal(new[,] { { "zámečník", "vdovec", "777123456", "80", "VŠ" } }, methods.DoplnujiciUdajeSELECT(id, null, null, null, null, null, null));
         Assert.Equal(new[,] { { "Ne", "Ne", "Ano", "cukrovka" } }, methods.ZdravotniStavSELECT(null, null, null, null, id, null));
         Assert.Equal(new[,] { { "Petr", "Nováková", "608999999" } }, methods.KontaktniOsobaSELECT(null, null, null, kontaktniOsobaID));
-        Assert.Equal("Jan", methods.ZadatelSELECT(null, null, null, null, null, id)[0, 1]);
+        string[,] zadatel = methods.ZadatelSELECT(null, null, null, null, null, id);
+        Assert.Equal(new[] { "Jan", DateTime.Today.AddYears(-80).AddDays(-10).ToShortDateString() }, new[] { zadatel[0, 1], zadatel[0, 5] });
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PseudonymizaceDat;
@@ -28,8 +29,8 @@ static class Pomocnik
         return (T)okno.Controls.Find(nazev, true)[0];
     }
 
-    //Klikne na tlacitko a odpovida na modalni okna: prihlaseni vyplni dalsi dvojici login/heslo, okno se zpravou zavre a vrati jeho text
-    public static List<string> Klikni(Button tlacitko, params string[] prihlaseni)
+    //Klikne na tlacitko a odpovida na modalni okna: prihlaseni vyplni dalsi dvojici login/heslo, okno s OK vyplni dalsimi odpovedmi a potvrdi, okno se zpravou zavre a vrati jeho text
+    public static List<string> Klikni(Button tlacitko, params string[] odpovedi)
     {
         List<string> zpravy = new List<string>();
         int dalsi = 0;
@@ -37,16 +38,22 @@ static class Pomocnik
         timer.Tick += (s, e) =>
         {
             Form okno = Application.OpenForms[Application.OpenForms.Count - 1];
-            if (okno is OvereniUzivatele && dalsi < prihlaseni.Length)
+            if (okno is OvereniUzivatele && dalsi < odpovedi.Length)
             {
-                Prvek<TextBox>(okno, "txbLogin").Text = prihlaseni[dalsi++];
-                Prvek<TextBox>(okno, "txbHeslo").Text = prihlaseni[dalsi++];
+                Prvek<TextBox>(okno, "txbLogin").Text = odpovedi[dalsi++];
+                Prvek<TextBox>(okno, "txbHeslo").Text = odpovedi[dalsi++];
                 okno.BeginInvoke(new Action(Prvek<Button>(okno, "btnOdeslat").PerformClick));
             }
             else if (okno.GetType().Name == "MessageBoxForm")
             {
                 zpravy.Add((string)okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno));
                 okno.Close();
+            }
+            else if (dalsi < odpovedi.Length && okno.Controls.OfType<Button>().Any(b => b.Text == "OK"))
+            {
+                foreach (TextBox pole in okno.Controls.OfType<TextBox>())
+                    pole.Text = odpovedi[dalsi++];
+                okno.BeginInvoke(new Action(okno.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick));
             }
         };
         timer.Start();

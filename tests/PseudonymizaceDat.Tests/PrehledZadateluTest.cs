@@ -50,9 +50,19 @@ public class PrehledZadateluTest : IDisposable
 
         Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "bntPseudonymizovanaData"), "admin", "admin");
         Assert.Equal(new[] { 1, 2, 3, 4, 5, 8 }, Seznam().Columns.Cast<ColumnHeader>().Where(c => c.Width == 0).Select(c => c.Index));
+        Assert.Equal(new[] { id, "", "", "", "", "", "zámečník", "vdovec", "", "80", "SŠ", "Ano", "Ne", "Ano", "cukrovka" },
+            Seznam().Items.Cast<ListViewItem>().Single(i => i.Text == id).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
         Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "bntAnonymniData"), "admin", "admin");
         Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 8 }, Seznam().Columns.Cast<ColumnHeader>().Where(c => c.Width == 0).Select(c => c.Index));
+    }
+
+    [Fact]
+    public void ChybaExportuSeUkaze()
+    {
+        prehled = new PrehledZadatelu();
+        prehled.Show();
+        Assert.Single(Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "btnExportDat"), "neni/export"));
     }
 
     [Fact]
