@@ -34,9 +34,9 @@ namespace PseudonymizaceDat
             this.vyuzivatSluzebCharity = new System.Windows.Forms.ColumnHeader();
             this.jineZdravotniPotize = new System.Windows.Forms.ColumnHeader();
             this.btnVsechnaData = new System.Windows.Forms.Button();
-            this.bntPseudonymizovanaData = new System.Windows.Forms.Button();
-            this.bntAnonymniData = new System.Windows.Forms.Button();
-            this.bntSmazatData = new System.Windows.Forms.Button();
+            this.btnPseudonymizovanaData = new System.Windows.Forms.Button();
+            this.btnAnonymniData = new System.Windows.Forms.Button();
+            this.btnSmazatData = new System.Windows.Forms.Button();
             this.btnExportDat = new System.Windows.Forms.Button();
             this.btnUpravitData = new System.Windows.Forms.Button();
             this.btnNovaData = new System.Windows.Forms.Button();
@@ -163,35 +163,35 @@ namespace PseudonymizaceDat
             this.btnVsechnaData.UseVisualStyleBackColor = true;
             this.btnVsechnaData.Click += new System.EventHandler(this.btnVsechnaData_Click);
             // 
-            // bntPseudonymizovanaData
+            // btnPseudonymizovanaData
             // 
-            this.bntPseudonymizovanaData.Location = new System.Drawing.Point(100, 16);
-            this.bntPseudonymizovanaData.Name = "bntPseudonymizovanaData";
-            this.bntPseudonymizovanaData.Size = new System.Drawing.Size(136, 23);
-            this.bntPseudonymizovanaData.TabIndex = 2;
-            this.bntPseudonymizovanaData.Text = "Pseudonymizovaná data";
-            this.bntPseudonymizovanaData.UseVisualStyleBackColor = true;
-            this.bntPseudonymizovanaData.Click += new System.EventHandler(this.bntPseudonimizovanaData_Click);
+            this.btnPseudonymizovanaData.Location = new System.Drawing.Point(100, 16);
+            this.btnPseudonymizovanaData.Name = "btnPseudonymizovanaData";
+            this.btnPseudonymizovanaData.Size = new System.Drawing.Size(136, 23);
+            this.btnPseudonymizovanaData.TabIndex = 2;
+            this.btnPseudonymizovanaData.Text = "Pseudonymizovaná data";
+            this.btnPseudonymizovanaData.UseVisualStyleBackColor = true;
+            this.btnPseudonymizovanaData.Click += new System.EventHandler(this.btnPseudonymizovanaData_Click);
             // 
-            // bntAnonymniData
+            // btnAnonymniData
             // 
-            this.bntAnonymniData.Location = new System.Drawing.Point(242, 16);
-            this.bntAnonymniData.Name = "bntAnonymniData";
-            this.bntAnonymniData.Size = new System.Drawing.Size(91, 23);
-            this.bntAnonymniData.TabIndex = 3;
-            this.bntAnonymniData.Text = "Anonymní data";
-            this.bntAnonymniData.UseVisualStyleBackColor = true;
-            this.bntAnonymniData.Click += new System.EventHandler(this.bntAnonymniData_Click);
+            this.btnAnonymniData.Location = new System.Drawing.Point(242, 16);
+            this.btnAnonymniData.Name = "btnAnonymniData";
+            this.btnAnonymniData.Size = new System.Drawing.Size(91, 23);
+            this.btnAnonymniData.TabIndex = 3;
+            this.btnAnonymniData.Text = "Anonymní data";
+            this.btnAnonymniData.UseVisualStyleBackColor = true;
+            this.btnAnonymniData.Click += new System.EventHandler(this.btnAnonymniData_Click);
             // 
-            // bntSmazatData
+            // btnSmazatData
             // 
-            this.bntSmazatData.Location = new System.Drawing.Point(520, 16);
-            this.bntSmazatData.Name = "bntSmazatData";
-            this.bntSmazatData.Size = new System.Drawing.Size(75, 23);
-            this.bntSmazatData.TabIndex = 4;
-            this.bntSmazatData.Text = "Smazat data";
-            this.bntSmazatData.UseVisualStyleBackColor = true;
-            this.bntSmazatData.Click += new System.EventHandler(this.bntSmazatData_Click);
+            this.btnSmazatData.Location = new System.Drawing.Point(520, 16);
+            this.btnSmazatData.Name = "btnSmazatData";
+            this.btnSmazatData.Size = new System.Drawing.Size(75, 23);
+            this.btnSmazatData.TabIndex = 4;
+            this.btnSmazatData.Text = "Smazat data";
+            this.btnSmazatData.UseVisualStyleBackColor = true;
+            this.btnSmazatData.Click += new System.EventHandler(this.btnSmazatData_Click);
             // 
             // btnExportDat
             // 
@@ -231,9 +231,9 @@ namespace PseudonymizaceDat
             this.Controls.Add(this.btnNovaData);
             this.Controls.Add(this.btnUpravitData);
             this.Controls.Add(this.btnExportDat);
-            this.Controls.Add(this.bntSmazatData);
-            this.Controls.Add(this.bntAnonymniData);
-            this.Controls.Add(this.bntPseudonymizovanaData);
+            this.Controls.Add(this.btnSmazatData);
+            this.Controls.Add(this.btnAnonymniData);
+            this.Controls.Add(this.btnPseudonymizovanaData);
             this.Controls.Add(this.btnVsechnaData);
             this.Controls.Add(this.tlpLayout);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -249,8 +249,8 @@ namespace PseudonymizaceDat
         private System.Windows.Forms.TableLayoutPanel tlpLayout;
         private System.Windows.Forms.ListView lsvPrehledZadatelu;
         private System.Windows.Forms.Button btnVsechnaData;
-        private System.Windows.Forms.Button bntPseudonymizovanaData;
-        private System.Windows.Forms.Button bntAnonymniData;
+        private System.Windows.Forms.Button btnPseudonymizovanaData;
+        private System.Windows.Forms.Button btnAnonymniData;
         private System.Windows.Forms.ColumnHeader id;
         private System.Windows.Forms.ColumnHeader jmeno;
         private System.Windows.Forms.ColumnHeader prijmeni;
@@ -265,7 +265,7 @@ namespace PseudonymizaceDat
         private System.Windows.Forms.ColumnHeader pohybovePotize;
         private System.Windows.Forms.ColumnHeader vyuzivatSluzebCharity;
         private System.Windows.Forms.ColumnHeader jineZdravotniPotize;
-        private System.Windows.Forms.Button bntSmazatData;
+        private System.Windows.Forms.Button btnSmazatData;
         private System.Windows.Forms.ColumnHeader datumNarozeni;
         private System.Windows.Forms.Button btnExportDat;
         private System.Windows.Forms.Button btnUpravitData;

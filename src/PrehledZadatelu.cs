@@ -173,7 +173,7 @@ namespace PseudonymizaceDat
         }
 
         //Vyvolani udalosti kliknuti na btn 'vsechna data' a nasledne zmenseni tabulky na pseudonimizovana/anonymni data
-        private void bntPseudonimizovanaData_Click(object sender, EventArgs e)
+        private void btnPseudonymizovanaData_Click(object sender, EventArgs e)
         {
             // PerformClick repeats the login dialog; columns are narrowed afterwards even when the
             // login fails, so hidden widths apply to whatever the list already holds.
@@ -191,7 +191,7 @@ namespace PseudonymizaceDat
                     item.SubItems[sloupec].Text = "";
         }
 
-        private void bntAnonymniData_Click(object sender, EventArgs e)
+        private void btnAnonymniData_Click(object sender, EventArgs e)
         {
             btnVsechnaData.PerformClick();
             // Anonymous view additionally hides column 0, the ID; its cells keep the ID, which edit
@@ -209,7 +209,7 @@ namespace PseudonymizaceDat
         }
 
         //SQL DELETE Radek
-        private void bntSmazatData_Click(object sender, EventArgs e)
+        private void btnSmazatData_Click(object sender, EventArgs e)
         {
             //Instance trida umoznujici mi volani funkci
             Methods methods = new Methods();

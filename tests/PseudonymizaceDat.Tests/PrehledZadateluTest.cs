@@ -48,12 +48,12 @@ public class PrehledZadateluTest : IDisposable
             "zámečník", "vdovec", "777123456", "80", "SŠ", "Ano", "Ne", "Ano", "cukrovka" }, radek.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
         Assert.All(Seznam().Columns.Cast<ColumnHeader>(), c => Assert.True(c.Width > 0));
 
-        Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "bntPseudonymizovanaData"), "admin", "admin");
+        Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "btnPseudonymizovanaData"), "admin", "admin");
         Assert.Equal(new[] { 1, 2, 3, 4, 5, 8 }, Seznam().Columns.Cast<ColumnHeader>().Where(c => c.Width == 0).Select(c => c.Index));
         Assert.Equal(new[] { id, "", "", "", "", "", "zámečník", "vdovec", "", "80", "SŠ", "Ano", "Ne", "Ano", "cukrovka" },
             Seznam().Items.Cast<ListViewItem>().Single(i => i.Text == id).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
-        Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "bntAnonymniData"), "admin", "admin");
+        Pomocnik.Klikni(Pomocnik.Prvek<Button>(prehled, "btnAnonymniData"), "admin", "admin");
         Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 8 }, Seznam().Columns.Cast<ColumnHeader>().Where(c => c.Width == 0).Select(c => c.Index));
     }
 
@@ -74,7 +74,7 @@ public class PrehledZadateluTest : IDisposable
         prehled = Pomocnik.NactenyPrehled();
 
         Seznam().Items.Cast<ListViewItem>().Single(i => i.Text == id).Selected = true;
-        Pomocnik.Prvek<Button>(prehled, "bntSmazatData").PerformClick();
+        Pomocnik.Prvek<Button>(prehled, "btnSmazatData").PerformClick();
 
         Assert.DoesNotContain(Seznam().Items.Cast<ListViewItem>(), i => i.Text == id);
         Assert.Equal(0, methods.ZadatelSELECT(null, null, null, null, null, id).GetLength(0));
