@@ -516,7 +516,7 @@ namespace PseudonymizaceDat
         //Metoda pro editování všech tabulek - UPDATE
         public void UdajeUPDATE(string jmeno, string prijmeni, string mistoNarozeni, string datumNarozeniString, string rodneCislo,
         string absolvovanaZamestnani, string rodinnyStav, string telCislo, string vzdelani, string poznamka, int prohlaseni,
-        string jineZdravotniPotize, int plneSobestacny, int pohybovePotize, int vyuzivateluzebCharity, string jmenoKontaktniOsoba,
+        string jineZdravotniPotize, int plneSobestacny, int pohybovePotize, int vyuzivatSluzebCharity, string jmenoKontaktniOsoba,
         string prijmeniKontaktniOsoba, string telCisloKontaktniOsoba, string zadatelID, string kontaktniOsobaID)
         {
             Connect conn = new Connect();
@@ -551,7 +551,7 @@ namespace PseudonymizaceDat
             myCommand.Parameters.Add("@jineZdravotniPotize", System.Data.SqlDbType.VarChar).Value = jineZdravotniPotize;
             myCommand.Parameters.Add("@plneSobestacny", System.Data.SqlDbType.VarChar).Value = plneSobestacny;
             myCommand.Parameters.Add("@pohybovePotize", System.Data.SqlDbType.VarChar).Value = pohybovePotize;
-            myCommand.Parameters.Add("@vyuzivatSluzebCharity", System.Data.SqlDbType.VarChar).Value = vyuzivateluzebCharity;
+            myCommand.Parameters.Add("@vyuzivatSluzebCharity", System.Data.SqlDbType.VarChar).Value = vyuzivatSluzebCharity;
             myCommand.Parameters.Add("@jmenoKontaktniOsoba", System.Data.SqlDbType.VarChar).Value = jmenoKontaktniOsoba;
             myCommand.Parameters.Add("@prijmeniKontaktniOsoba", System.Data.SqlDbType.VarChar).Value = prijmeniKontaktniOsoba;
             myCommand.Parameters.Add("@telCisloKontaktniOsoba", System.Data.SqlDbType.VarChar).Value = telCisloKontaktniOsoba;

@@ -303,7 +303,7 @@ namespace PseudonymizaceDat
             string dataRodinnyStav = null;
             string dataTelCislo = null;
             string dataVek = null;
-            string dataAbsolOvanaZamestnani = null;
+            string dataAbsolvovanaZamestnani = null;
             string dataPlneSobestacny = null;
             string dataPohyboveObtize = null;
             string dataCharitaSluzby = null;
@@ -338,7 +338,7 @@ namespace PseudonymizaceDat
                 PrehledZadatelu.DataUpravit.DatumNarozeni = zadatelData[0, 5];
 
                 //Ulozeni dat do tridy DataUpravit z promenne DoplnujiciUdaje
-                string[,] doplnujiciUdajeData = methods.DoplnujiciUdajeSELECT(id, dataVzdelani, dataRodinnyStav, dataTelCislo, dataVek, dataAbsolOvanaZamestnani, dataKontOsobaID);
+                string[,] doplnujiciUdajeData = methods.DoplnujiciUdajeSELECT(id, dataVzdelani, dataRodinnyStav, dataTelCislo, dataVek, dataAbsolvovanaZamestnani, dataKontOsobaID);
                 PrehledZadatelu.DataUpravit.Vzdelani = doplnujiciUdajeData[0, 4];
                 // Index order here differs from the declaration order in DataUpravit: column 0 is
                 // AbsolvovanaZamestnani, 1 RodinnyStav, 2 TelCislo, 3 Vek, 4 Vzdelani, the order
