@@ -21,8 +21,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("INSERT_Zadatel", conn.Connection());
 
             myCommand.Parameters.Add("@datumNarozeni", System.Data.SqlDbType.VarChar).Value = datumNarozeni;
@@ -47,8 +45,6 @@ namespace PseudonymizaceDat
         {
             Connect conn = new Connect();
             conn.Connection();
-
-            SqlParameter returnValue = new SqlParameter();
 
             // The stored birth date is encrypted and is decrypted inside the query. If no row
             // matches or decryption gives NULL, the string cast or the parse below throws before
@@ -96,8 +92,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("INSERT_Poznamka", conn.Connection());
 
             myCommand.Parameters.Add("@poznamka", System.Data.SqlDbType.VarChar).Value = poznamka;
@@ -118,8 +112,6 @@ namespace PseudonymizaceDat
         {
             Connect conn = new Connect();
             conn.Connection();
-
-            SqlParameter returnValue = new SqlParameter();
 
             SqlCommand myCommand = new SqlCommand("INSERT_Kontaktni_osoba", conn.Connection());
 
@@ -142,8 +134,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("INSERT_ZADATEL_KONTAKTNI_OSOBA", conn.Connection());
 
             myCommand.Parameters.Add("@kontaktniOsobaID", System.Data.SqlDbType.VarChar).Value = kontaktniOsobaID;
@@ -160,8 +150,6 @@ namespace PseudonymizaceDat
         {
             Connect conn = new Connect();
             conn.Connection();
-
-            SqlParameter returnValue = new SqlParameter();
 
             SqlCommand myCommand = new SqlCommand("INSERT_Zdravotni_stav", conn.Connection());
 
@@ -191,8 +179,6 @@ namespace PseudonymizaceDat
 
             Connect conn = new Connect();
             conn.Connection();
-
-            SqlParameter returnValue = new SqlParameter();
 
             SqlCommand myCommand = new SqlCommand("SELECT_Zadatel", conn.Connection());
 
@@ -255,8 +241,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("SELECT_Doplnujici_udaje", conn.Connection());
             
             myCommand.Parameters.Add("@doplnujiciUdajeID", System.Data.SqlDbType.VarChar).Value = doplnujiciUdajeID;
@@ -310,8 +294,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("SELECT_Zdravotni_stav", conn.Connection());
 
             myCommand.Parameters.Add("@jineZdravotniPotize", System.Data.SqlDbType.VarChar).Value = jineZdravotniPotize;
@@ -364,8 +346,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("SELECT_ZADATEL_KONTAKTNI_OSOBA", conn.Connection());
 
             // Parameter names must match the procedure's own. This one is spelled with an
@@ -417,8 +397,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             SqlCommand myCommand = new SqlCommand("SELECT_Kontaktni_osoba", conn.Connection());
 
             myCommand.Parameters.Add("@jmeno", System.Data.SqlDbType.VarChar).Value = jmeno;
@@ -468,8 +446,6 @@ namespace PseudonymizaceDat
 
             Connect conn = new Connect();
             conn.Connection();
-
-            SqlParameter returnValue = new SqlParameter();
 
             SqlCommand myCommand = new SqlCommand("SELECT_Poznamka", conn.Connection());
 
@@ -522,8 +498,6 @@ namespace PseudonymizaceDat
             Connect conn = new Connect();
             conn.Connection();
 
-            SqlParameter returnValue = new SqlParameter();
-
             // The age is recomputed from the edited birth date in the same way as on insert, so
             // both paths store matching ages. Parsing uses the current culture.
             DateTime datumNarozeni = DateTime.Parse(datumNarozeniString);
@@ -567,8 +541,6 @@ namespace PseudonymizaceDat
         {
             Connect conn = new Connect();
             conn.Connection();
-
-            SqlParameter returnValue = new SqlParameter();
 
             // All removal is done by DELETE_Radek, keyed by the applicant alone.
             SqlCommand myCommand = new SqlCommand("DELETE_Radek", conn.Connection());

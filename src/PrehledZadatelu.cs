@@ -326,7 +326,7 @@ namespace PseudonymizaceDat
                 id = Regex.Match(itemVybrany.ToString(), @"\d+").Value;       //Hodnota, ktere byla vybrana v list view - pomoci hodnoty ziskam dane data v SQL
 
                 //Vytvoreni promennych pro vykonavani SQL metod 
-                string[,] zadatelData = methods.ZadatelSELECT(dataJmeno, dataPrijmeni, dataRodneCislo, dataMistoNarozeni, dataDatumNarozeni, id); ;
+                string[,] zadatelData = methods.ZadatelSELECT(dataJmeno, dataPrijmeni, dataRodneCislo, dataMistoNarozeni, dataDatumNarozeni, id);
 
 
                 //Ulozeni dat do tridy DataUpravit
