@@ -293,7 +293,6 @@ namespace PseudonymizaceDat
 
             //Promenne v ktere se zapisou data
             string id = null;
-            string dataZadatelID = null;
             string dataJmeno = null;
             string dataPrijmeni = null;
             string dataRodneCislo = null;
